@@ -21,6 +21,14 @@ namespace RalneVan
         new ITask<T> NotifyWhenFinished(Action<ITask<T>> callback);
     }
 
+    public interface IProgressTask<T> : ITask<T> where T : class
+    {
+        /// <summary>
+        /// From 0 to 1.
+        /// </summary>
+        float Progress { get; }
+    }
+
     public static class TaskExtensions
     {
         public static bool IsFailed(this ITask task)
