@@ -15,17 +15,17 @@ namespace RalneVan
         
         static Log()
         {
-            // ResolveLogger can return null, and then every log call below throws.
             _logger = ResolveLogger();
             // The cached threshold starts from the platform logger, so the filtering here matches
-            // it.
-            _threshold = _logger.GetThreshold();
+            // it; without one everything is muted.
+            _threshold = _logger == null ? LogLevel.Mute : _logger.GetThreshold();
         }
 
         public static LogLevel Threshold
         {
             set
             {
+                if (_logger == null) return;
                 _threshold = value;
                 _logger.SetThreshold(_threshold);
                 var handler = _thresholdChanged;

@@ -175,7 +175,8 @@ namespace RalneVan
 				{
 					// Reuses an existing object with that name and attaches the component only
 					// when it is missing.
-					_instance = go.GetComponent<MessageQueue>() ?? go.AddComponent<MessageQueue>();
+					_instance = go.GetComponent<MessageQueue>();
+					if (!_instance) _instance = go.AddComponent<MessageQueue>();
 				}
 			}
             else

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Runtime.Loader;
 using RalneVan;
 using RalneVan.Impl;
 using UnityEngine;
@@ -56,6 +57,30 @@ public class LogTests
     {
         var ex = new InvalidOperationException("boom");
         Assert.EndsWith("Error: request 7 failed" + Environment.NewLine + ex + Environment.NewLine, Capture(() => Log.E("request {0} failed", ex, 7)));
+    }
+
+    [Fact]
+    public void WithoutPlatformLoggerLogCallsDoNothing()
+    {
+        // Log resolves its logger once, so a fresh copy of the SDK runs on a platform with no assembly.
+        var context = new AssemblyLoadContext("no platform logger", true);
+        var engine = context.LoadFromAssemblyPath(typeof(Application).Assembly.Location);
+        var sdk = context.LoadFromAssemblyPath(typeof(Log).Assembly.Location);
+        engine.GetType("UnityEngine.Application").GetProperty("platform").SetValue(null, 0);
+        var log = sdk.GetType("RalneVan.Log");
+        try
+        {
+            Assert.EndsWith("Error: Can't resolve logger type" + Environment.NewLine, Capture(() =>
+            {
+                log.GetProperty("Threshold").SetValue(null, 0);
+                log.GetMethod("D").Invoke(null, new object[] { "dropped", new object[0] });
+                log.GetMethod("E", new[] { typeof(string), typeof(object[]) }).Invoke(null, new object[] { "dropped", new object[0] });
+            }));
+        }
+        finally
+        {
+            context.Unload();
+        }
     }
 
     [Fact]
