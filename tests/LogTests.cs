@@ -66,13 +66,13 @@ public class LogTests
         var context = new AssemblyLoadContext("no platform logger", true);
         var engine = context.LoadFromAssemblyPath(typeof(Application).Assembly.Location);
         var sdk = context.LoadFromAssemblyPath(typeof(Log).Assembly.Location);
-        engine.GetType("UnityEngine.Application").GetProperty("platform").SetValue(null, 0);
+        engine.GetType("UnityEngine.Application").GetProperty("platform").SetValue(null, (int) RuntimePlatform.Android);
         var log = sdk.GetType("RalneVan.Log");
         try
         {
             Assert.EndsWith("Error: Can't resolve logger type" + Environment.NewLine, Capture(() =>
             {
-                log.GetProperty("Threshold").SetValue(null, 0);
+                log.GetProperty("Threshold").SetValue(null, (int) LogLevel.Verbose);
                 log.GetMethod("D").Invoke(null, new object[] { "dropped", new object[0] });
                 log.GetMethod("E", new[] { typeof(string), typeof(object[]) }).Invoke(null, new object[] { "dropped", new object[0] });
             }));
