@@ -117,13 +117,15 @@ public class MessageQueueTests
         {
             var texture = new BasicTask<Texture2D>(t => WwwAsyncLoader.LoadFile(path, t));
             var bundle = new BasicTask<AssetBundle>(t => WwwAsyncLoader.LoadFile(path, t));
+            var relative = new BasicTask<Texture2D>(t => WwwAsyncLoader.LoadFile(Path.GetRelativePath(Directory.GetCurrentDirectory(), path), t));
             Assert.False(texture.Finished);
-            UpdateUntil(() => texture.Finished && bundle.Finished);
+            UpdateUntil(() => texture.Finished && bundle.Finished && relative.Finished);
 
             Assert.True(texture.Success);
             Assert.Equal(bytes, texture.Result.bytes);
             Assert.True(bundle.Success);
             Assert.Equal(bytes, bundle.Result.bytes);
+            Assert.True(relative.Success, relative.ErrorMessage);
         }
         finally
         {

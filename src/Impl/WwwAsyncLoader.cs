@@ -35,7 +35,7 @@ namespace RalneVan.Impl
             }
             // The path goes through the file scheme; a missing file fails right away, before any
             // request is made.
-            Load("file://" + filePath, task);
+            Load("file://" + Path.GetFullPath(filePath), task);
         }
 
         private static void Load(string url, BasicTask<Texture2D> task)
@@ -60,7 +60,7 @@ namespace RalneVan.Impl
                 task.Finish(false, "File not found");
                 return;
             }
-            Load("file://" + filePath, task);
+            Load("file://" + Path.GetFullPath(filePath), task);
         }
 
         private static void Load(string url, BasicTask<AssetBundle> task)
