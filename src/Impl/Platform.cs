@@ -68,8 +68,7 @@ namespace RalneVan.Impl
             var iface = typeof(T); // List classes of type T
             // Returns the first non-abstract type assignable to T; when several match, the choice
             // follows the order GetTypes reports.
-            var type = asm == null ? null : asm.GetTypes().FirstOrDefault(x => !x.IsAbstract && iface.IsAssignableFrom(x));
-            return type;
+            return asm == null ? null : asm.GetTypes().FirstOrDefault(x => !x.IsAbstract && iface.IsAssignableFrom(x));
         }
     }
 }
