@@ -69,7 +69,6 @@ namespace RalneVan
 
         private static ILogger ResolveLogger()
         {
-            ILogger logger = null;
             var type = Platform.ResolveClassForPlatform<ILogger>(Application.platform);
             // Unity's Debug is used directly, because Log itself is not ready yet.
             Debug.Log("Logger type: " + (type == null ? "null" : type.FullName));
@@ -78,7 +77,7 @@ namespace RalneVan
                 Debug.LogError("Can't resolve logger type");
                 return null;
             }
-            logger = Activator.CreateInstance(type) as ILogger;
+            var logger = Activator.CreateInstance(type) as ILogger;
             if (logger == null)
             {
                 Debug.LogError("Can't create instance of logger");
