@@ -18,7 +18,7 @@ namespace RalneVan
     public interface ITask<T> : ITask where T : class
     {
         T Result { get; }
-        new ITask<T> NotifyWhenFinished(Action<ITask<T>> callback);
+        ITask<T> NotifyWhenFinished(Action<ITask<T>> callback);
     }
 
     public interface IProgressTask<T> : ITask<T> where T : class
